@@ -1,0 +1,43 @@
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
+
+namespace TryGame1
+{
+    class Letter : Sprite
+    {
+        public string letter;
+        public Texture2D SpriteTextureF;
+
+        public Letter(Texture2D image1, Texture2D image2, string letter, GraphicsDeviceManager graphics)
+            : base(graphics)
+        {
+            SpriteTexture = image1;
+            this.letter = letter;
+            SpriteTextureF = image2;
+        }
+
+        public void SetSize(int size)
+        {
+            scaleX = (float)size / (float)SpriteTexture.Width;
+            scaleY = (float)size / (float)SpriteTexture.Height;
+        }
+
+
+        public virtual void Draw(SpriteBatch theSpriteBatch, float scale, Color color, bool F)
+        {
+            float x = 0, y = 0;
+            Vector2 Origin = new Vector2(x, y);
+
+            if (F == false)
+                theSpriteBatch.Draw(SpriteTexture, Position, null, color,
+               0, Origin, scale, SpriteEffects.None, 1);
+
+            if (F == true)
+                theSpriteBatch.Draw(SpriteTextureF, Position, null, color,
+               0, Origin, scale, SpriteEffects.None, 1);
+        }
+                      
+    }
+
+}
