@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
+
+namespace TryGame1
+{
+    /// <summary>
+    /// The game: the main menu, then the levels of GameLevels one after the other.
+    /// </summary>
+    public class Game1 : Game
+    {
+        public static Random rdn = new Random();
+        public static List<Level> GameLevels = new List<Level>();
+
+        GraphicsDeviceManager graphics;
+        SpriteBatch spriteBatch;
+        SpriteFont font;
+        MouseState PreviousMouse;
+
+        internal Menu MainMenu;
+        // The menu whose items take the clicks: the main menu or the board.
+        internal Menu ActualMenu;
+
+        public Game1()
+        {
+            graphics = new GraphicsDeviceManager(this);
+            Content.RootDirectory = "Content";
+            IsMouseVisible = true;
+        }
+
+        protected override void LoadContent()
+        {
+            spriteBatch = new SpriteBatch(GraphicsDevice);
+            font = Content.Load<SpriteFont>("Font");
+
+            List<object> word = new List<object>();
+            foreach (string s in new string[] { "P", "L", "A", "Y" })
+            {
+                Letter letter = new Letter(Content.Load<Texture2D>(s),
+                    Content.Load<Texture2D>(s + "F"), s, graphics);
+                letter.SetSize(64);
+                word.Add(letter);
+            }
+
+            // Rows are spaced by the height of the item added last: the word is the taller one.
+            MainMenu = new Menu(font, GraphicsDevice.Viewport.Width, GraphicsDevice.Viewport.Height, 2, 1);
+            MainMenu.AddItem("Exit", 1, 0);
+            MainMenu.AddItem("Play", 0, 0, word);
+            ActualMenu = MainMenu;
+        }
+
+        protected override void Update(GameTime gameTime)
+        {
+            if (Keyboard.GetState().IsKeyDown(Keys.Escape))
+                Exit();
+
+            MouseState mouse = Mouse.GetState();
+            if (mouse.LeftButton == ButtonState.Pressed && PreviousMouse.LeftButton == ButtonState.Released)
+                Click(mouse.X, mouse.Y);
+            PreviousMouse = mouse;
+
+            base.Update(gameTime);
+        }
+
+        /// <summary>
+        /// Picks the item of the menu on screen under the mouse.
+        /// </summary>
+        public void Click(int mouseX, int mouseY)
+        {
+            Menu menu = ActualMenu;
+            for (int x = 0; x < menu.NumberOfColomns; x++)
+            {
+                for (int y = 0; y < menu.NumberOfRows; y++)
+                {
+                    MenuItem item = menu.GetMenuItem(x, y);
+                    if (item == null || !IsUnder(item, mouseX, mouseY))
+                        continue;
+
+                    if (item.Choice == "Exit")
+                        Exit();
+                    return;
+                }
+            }
+        }
+
+        bool IsUnder(MenuItem item, int mouseX, int mouseY)
+        {
+            return new Rectangle(item.X, item.Y, item.Width, item.Height).Contains(mouseX, mouseY);
+        }
+
+        protected override void Draw(GameTime gameTime)
+        {
+            GraphicsDevice.Clear(Color.Black);
+            MouseState mouse = Mouse.GetState();
+
+            spriteBatch.Begin();
+            DrawMenu(ActualMenu, mouse);
+            spriteBatch.End();
+
+            base.Draw(gameTime);
+        }
+
+        void DrawMenu(Menu menu, MouseState mouse)
+        {
+            for (int x = 0; x < menu.NumberOfColomns; x++)
+            {
+                for (int y = 0; y < menu.NumberOfRows; y++)
+                {
+                    MenuItem item = menu.GetMenuItem(x, y);
+                    if (item == null)
+                        continue;
+
+                    if (item.Word != null)
+                    {
+                        for (int i = 0; i < item.Word.Count; i++)
+                        {
+                            Letter letter = (Letter)item.Word[i];
+                            letter.Position = new Vector2(item.X + i * item.Width / item.Word.Count, item.Y);
+                            letter.Draw(spriteBatch, letter.scaleX, Color.White, IsUnder(item, mouse.X, mouse.Y));
+                        }
+                    }
+                    else
+                        spriteBatch.DrawString(font, item.txt, new Vector2(item.X, item.Y), Color.White);
+                }
+            }
+        }
+    }
+}
