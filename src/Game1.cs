@@ -23,6 +23,12 @@ namespace TryGame1
         // The menu whose items take the clicks: the main menu or the board.
         internal Menu ActualMenu;
 
+        // The level on screen, its index in GameLevels, and the info menu above its board.
+        internal Level ActualLevel;
+        int LevelIndex;
+        internal Menu InfoMenu;
+        Sprite Square;
+
         public Game1()
         {
             graphics = new GraphicsDeviceManager(this);
@@ -49,6 +55,9 @@ namespace TryGame1
             MainMenu.AddItem("Exit", 1, 0);
             MainMenu.AddItem("Play", 0, 0, word);
             ActualMenu = MainMenu;
+
+            Square = new Sprite(graphics);
+            Square.LoadContent(Content, "Square");
         }
 
         protected override void Update(GameTime gameTime)
@@ -80,8 +89,66 @@ namespace TryGame1
 
                     if (item.Choice == "Exit")
                         Exit();
+                    else if (item.Choice == "Play")
+                        StartGame();
+                    else if (item.Choice == "Square")
+                        Move(x, y);
                     return;
                 }
+            }
+        }
+
+        void StartGame()
+        {
+            GameLevels.Clear();
+            for (int i = 0; i < 10; i++)
+                GameLevels.Add(new Level(3 + i / 4, 1 + i / 2));
+            ShowLevel(0);
+        }
+
+        /// <summary>
+        /// Lays out the board from the level's Mat, column x and row y, with the info menu above.
+        /// </summary>
+        void ShowLevel(int index)
+        {
+            LevelIndex = index;
+            ActualLevel = GameLevels[index];
+            int width = GraphicsDevice.Viewport.Width, height = GraphicsDevice.Viewport.Height;
+
+            ActualMenu = new Menu(font, width, height, ActualLevel.SquaresNb, ActualLevel.SquaresNb);
+            for (int x = 0; x < ActualLevel.SquaresNb; x++)
+            {
+                for (int y = 0; y < ActualLevel.SquaresNb; y++)
+                    ActualMenu.AddItem("Square", y, x, Square, ActualLevel.Mat[x, y]);
+            }
+
+            InfoMenu = new Menu(font, width, height, 1, 3);
+            InfoMenu.AddItem("Level", 0, 0, "Level " + (index + 1));
+            InfoMenu.AddItem("Moves", 0, 1, "Moves " + ActualLevel.MovesNb);
+            InfoMenu.AddItem("Steps", 0, 2, "Steps " + ActualLevel.StepsNb);
+            InfoMenu.ChangeMenuPosition(0, -(ActualMenu.MenuHeight + InfoMenu.MenuHeight) / 2 - 10);
+        }
+
+        void Move(int x, int y)
+        {
+            ActualLevel.CreateMove(new Point(x, y));
+            ActualLevel.StepsNb++;
+
+            foreach (int value in ActualLevel.Mat)
+            {
+                if (value == 1)
+                {
+                    ShowLevel(LevelIndex);
+                    return;
+                }
+            }
+
+            if (LevelIndex + 1 < GameLevels.Count)
+                ShowLevel(LevelIndex + 1);
+            else
+            {
+                ActualLevel = null;
+                ActualMenu = MainMenu;
             }
         }
 
@@ -97,6 +164,8 @@ namespace TryGame1
 
             spriteBatch.Begin();
             DrawMenu(ActualMenu, mouse);
+            if (ActualLevel != null)
+                DrawMenu(InfoMenu, mouse);
             spriteBatch.End();
 
             base.Draw(gameTime);
@@ -120,6 +189,11 @@ namespace TryGame1
                             letter.Position = new Vector2(item.X + i * item.Width / item.Word.Count, item.Y);
                             letter.Draw(spriteBatch, letter.scaleX, Color.White, IsUnder(item, mouse.X, mouse.Y));
                         }
+                    }
+                    else if (item.Sprite != null)
+                    {
+                        item.Sprite.Position = new Vector2(item.X, item.Y);
+                        item.Sprite.Draw(spriteBatch, 1, item.Value == 1 ? Color.Yellow : Color.DimGray);
                     }
                     else
                         spriteBatch.DrawString(font, item.txt, new Vector2(item.X, item.Y), Color.White);
