@@ -12,5 +12,10 @@ namespace TryGame1
             this.name = name;
             this.soundeffect = soundeffect;
         }
+
+        public void Play()
+        {
+            soundeffect.Play();
+        }
     }
 }

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 
@@ -28,6 +30,7 @@ namespace TryGame1
         int LevelIndex;
         internal Menu InfoMenu;
         Sprite Square;
+        EffettoSuono ClickSound;
 
         public Game1()
         {
@@ -58,6 +61,10 @@ namespace TryGame1
 
             Square = new Sprite(graphics);
             Square.LoadContent(Content, "Square");
+
+            // The content builder cannot process audio here: the wave is copied beside the game.
+            using (Stream stream = TitleContainer.OpenStream(Path.Combine(Content.RootDirectory, "click.wav")))
+                ClickSound = new EffettoSuono("click", SoundEffect.FromStream(stream));
         }
 
         protected override void Update(GameTime gameTime)
@@ -131,6 +138,7 @@ namespace TryGame1
 
         void Move(int x, int y)
         {
+            ClickSound.Play();
             ActualLevel.CreateMove(new Point(x, y));
             ActualLevel.StepsNb++;
 
