@@ -12,6 +12,7 @@ namespace TryGame1
         public Letter(Texture2D image1, Texture2D image2, string letter, GraphicsDeviceManager graphics)
             : base(graphics)
         {
+            SpriteTexture.Dispose();
             SpriteTexture = image1;
             this.letter = letter;
             SpriteTextureF = image2;

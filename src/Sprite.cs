@@ -18,15 +18,18 @@ namespace TryGame1
         public string spriteState;
         public float scaleX;
         public float scaleY;
+        // The texture the constructor makes: the sprite's own, disposed when another replaces it.
+        Texture2D PlaceholderTexture;
 
         public Sprite(GraphicsDeviceManager graphics)
         {
-            SpriteTexture = new Texture2D(graphics.GraphicsDevice, 1, 1);
+            SpriteTexture = PlaceholderTexture = new Texture2D(graphics.GraphicsDevice, 1, 1);
             spriteState = "none";
         }
 
         public void LoadContent(ContentManager theContentManager, string theAssetName)
         {
+            PlaceholderTexture.Dispose();
             SpriteTexture = theContentManager.Load<Texture2D>(theAssetName);
         }
 

@@ -1,3 +1,5 @@
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
 using Xunit;
 
 namespace TryGame1.Tests
@@ -30,6 +32,16 @@ namespace TryGame1.Tests
             Assert.Equal(viewport.Height / 2 - menu.MenuHeight / 2, play.Y);
             Assert.Equal(play.X, exit.X);
             Assert.Equal(play.Y + play.Height, exit.Y);
+        }
+
+        [Fact]
+        public void LoadingASpritesTextureDisposesItsPlaceholder()
+        {
+            Sprite square = new Sprite((GraphicsDeviceManager)game.Services.GetService(typeof(IGraphicsDeviceManager)));
+            Texture2D placeholder = square.SpriteTexture;
+            square.LoadContent(game.Content, "Square");
+            Assert.True(placeholder.IsDisposed);
+            Assert.False(square.SpriteTexture.IsDisposed);
         }
     }
 }
