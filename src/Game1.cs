@@ -85,12 +85,11 @@ namespace TryGame1
         /// </summary>
         public void Click(int mouseX, int mouseY)
         {
-            Menu menu = ActualMenu;
-            for (int x = 0; x < menu.NumberOfColomns; x++)
+            for (int x = 0; x < ActualMenu.NumberOfColomns; x++)
             {
-                for (int y = 0; y < menu.NumberOfRows; y++)
+                for (int y = 0; y < ActualMenu.NumberOfRows; y++)
                 {
-                    MenuItem item = menu.GetMenuItem(x, y);
+                    MenuItem item = ActualMenu.GetMenuItem(x, y);
                     if (item == null || !IsUnder(item, mouseX, mouseY))
                         continue;
 

@@ -27,8 +27,7 @@ namespace TryGame1
 
         public virtual void Draw(SpriteBatch theSpriteBatch, float scale, Color color, bool F)
         {
-            float x = 0, y = 0;
-            Vector2 Origin = new Vector2(x, y);
+            Vector2 Origin = new Vector2(0, 0);
 
             if (F == false)
                 theSpriteBatch.Draw(SpriteTexture, Position, null, color,

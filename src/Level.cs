@@ -47,9 +47,7 @@ namespace TryGame1
             {
                 x = Game1.rdn.Next(0, SquaresNb);
                 y = Game1.rdn.Next(0, SquaresNb);
-                MatPoint = new Point();
-                MatPoint.X = x;
-                MatPoint.Y = y;
+                MatPoint = new Point(x, y);
                 if (AlreadyUsedNumbersContains(MatPoint) == false)
                 {
                     AlreadyUsedNumbers.Add(MatPoint);

@@ -71,7 +71,7 @@ namespace TryGame1
             Vector2 ScreenCenter = new Vector2(ScreenWidth / 2, ScreenHeight / 2);
             Vector2 RelativPosition = new Vector2(ScreenCenter.X + RelX, ScreenCenter.Y + RelY);
 
-            int i, j, ColomnHorizontalSpace, RowVerticalSpace;
+            int ColomnHorizontalSpace, RowVerticalSpace;
             int MenuItemMaxWidth = 0;
             int RelHorizontalPos, RelVerticalPos;
             foreach (MenuItem m in MenuItemsMatrix)
@@ -83,10 +83,8 @@ namespace TryGame1
 
             ColomnHorizontalSpace = 10;
             RowVerticalSpace = 0;
-            i = NumberOfColomns - 1;
-            j = NumberOfRows - 1;
-            MenuWidth = NumberOfColomns * MenuItemMaxWidth + i * ColomnHorizontalSpace;
-            MenuHeight = NumberOfRows * MenuItemHeight + j * RowVerticalSpace;
+            MenuWidth = NumberOfColomns * MenuItemMaxWidth + (NumberOfColomns - 1) * ColomnHorizontalSpace;
+            MenuHeight = NumberOfRows * MenuItemHeight + (NumberOfRows - 1) * RowVerticalSpace;
             RelHorizontalPos = (int)RelativPosition.X - MenuWidth / 2;
             RelVerticalPos = (int)RelativPosition.Y - MenuHeight / 2;
 

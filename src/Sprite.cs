@@ -39,16 +39,14 @@ namespace TryGame1
 
         public void Draw(SpriteBatch theSpriteBatch, float scale )
         {
-            float x = 0, y = 0;
-            Vector2 Origin = new Vector2(x, y);
+            Vector2 Origin = new Vector2(0, 0);
             theSpriteBatch.Draw(SpriteTexture, Position, null, Color.White,
            0, Origin, scale, SpriteEffects.None, 1);
         }
 
         public virtual void Draw(SpriteBatch theSpriteBatch, float scale, Color color)
         {
-            float x = 0, y = 0;
-            Vector2 Origin = new Vector2(x, y);
+            Vector2 Origin = new Vector2(0, 0);
             theSpriteBatch.Draw(SpriteTexture, Position, null, color,
            0, Origin, scale, SpriteEffects.None, 1);
         }
