@@ -44,7 +44,7 @@ namespace TryGame1
             spriteBatch = new SpriteBatch(GraphicsDevice);
             font = Content.Load<SpriteFont>("Font");
 
-            List<object> word = new List<object>();
+            List<Letter> word = new List<Letter>();
             foreach (string s in new string[] { "P", "L", "A", "Y" })
             {
                 Letter letter = new Letter(Content.Load<Texture2D>(s),
@@ -192,7 +192,7 @@ namespace TryGame1
                     {
                         for (int i = 0; i < item.Word.Count; i++)
                         {
-                            Letter letter = (Letter)item.Word[i];
+                            Letter letter = item.Word[i];
                             letter.Position = new Vector2(item.X + i * item.Width / item.Word.Count, item.Y);
                             letter.Draw(spriteBatch, letter.scaleX, Color.White, IsUnder(item, mouse.X, mouse.Y));
                         }

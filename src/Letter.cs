@@ -20,8 +20,8 @@ namespace TryGame1
 
         public void SetSize(int size)
         {
-            scaleX = (float)size / (float)SpriteTexture.Width;
-            scaleY = (float)size / (float)SpriteTexture.Height;
+            scaleX = (float)size / SpriteTexture.Width;
+            scaleY = (float)size / SpriteTexture.Height;
         }
 
 

@@ -10,7 +10,7 @@ namespace TryGame1
         public int StepsNb;
         public int SquaresNb;
         public int[,] Mat;
-        IList<object> AlreadyUsedNumbers;
+        IList<Point> AlreadyUsedNumbers;
 
         public Level(int s, int m)
         {
@@ -38,7 +38,7 @@ namespace TryGame1
         public void CreateLevel()
         {
 
-            AlreadyUsedNumbers = new List<object>();
+            AlreadyUsedNumbers = new List<Point>();
 
             int x, y;
             Point MatPoint;
@@ -85,7 +85,7 @@ namespace TryGame1
             Point p1;
             for (int i = 0; i < AlreadyUsedNumbers.Count; i++)
             {
-                p1 = (Point)AlreadyUsedNumbers[i];
+                p1 = AlreadyUsedNumbers[i];
                 if (p1.X == p2.X && p1.Y == p2.Y)
                     return true;
             }

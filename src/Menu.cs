@@ -39,7 +39,7 @@ namespace TryGame1
             ItemsPositions();
         }
 
-        public void AddItem(string MenuItemChoice, int row, int colomn, List<object> word)
+        public void AddItem(string MenuItemChoice, int row, int colomn, List<Letter> word)
         {
             MenuItemsMatrix[colomn, row] = new MenuItem(MenuItemChoice, word);
             this.MenuItemHeight = MenuItemsMatrix[colomn, row].Height;

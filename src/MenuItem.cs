@@ -25,7 +25,7 @@ namespace TryGame1
         public SpriteFont SpriteFont;
         public Sprite Sprite;
 
-        public List<object> Word;
+        public List<Letter> Word;
 
         public MenuItem(string Choice, SpriteFont SpriteFont)
         {
@@ -37,7 +37,7 @@ namespace TryGame1
             Width = (int)SpriteFont.MeasureString(txt).X;
             Height = (int)SpriteFont.MeasureString(txt).Y;
         }
-        public MenuItem(string Choice, List<object> word)
+        public MenuItem(string Choice, List<Letter> word)
         {
             this.Choice = Choice;
             Word = word;
@@ -45,8 +45,8 @@ namespace TryGame1
             // Every letter is assumed to match the first one, and each takes half its texture
             // width, so five letters of 40-pixel texture at scaleX 1 give a width of 100. An empty
             // word throws here.
-            Width = (int)(((Letter)word[0]).SpriteTexture.Width * 0.5 * ((Letter)word[0]).scaleX * word.Count);
-            Height = (int)(((Letter)word[0]).SpriteTexture.Height * ((Letter)word[0]).scaleY);
+            Width = (int)(word[0].SpriteTexture.Width * 0.5 * word[0].scaleX * word.Count);
+            Height = (int)(word[0].SpriteTexture.Height * word[0].scaleY);
         }
         public MenuItem(string Choice, SpriteFont SpriteFont, string txt)
         {
